@@ -148,7 +148,7 @@ namespace _dorriVex
                 Regex regex = new(@"\s(.*)"); //regex is used to parse out the product name from the formatted string in itemList
                 // Matches from the first whitespace to the end, then drops that space. From "3.
                 // Blue Mug" this gives "Blue Mug".
-                string name = ((MatchCollection)regex.Matches(itemList.SelectedItem.ToString())).First().Value.Substring(1);
+                string name = ((MatchCollection)regex.Matches(itemList.SelectedItem.ToString())).Cast<Match>().First().Value.Substring(1);
                 // Find returns the first product with that name, so two products with the same
                 // name always resolve to the first one.
                 return products.Find(x => x.GetName().Equals(name)); //returns null if there is no added product in the list
