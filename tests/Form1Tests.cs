@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Reflection;
-using _dorriVex;
 using Xunit;
 
 namespace _dorriVex.Tests
