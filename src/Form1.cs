@@ -1,5 +1,3 @@
-using System.Text.RegularExpressions;
-
 namespace _dorriVex
 {
     /*
@@ -33,8 +31,8 @@ namespace _dorriVex
             //add newly ordered items back into itemList
             foreach (Product m in products)
             {
-                // Each entry reads "N. name". GetSelectedProduct strips the prefix by splitting at
-                // the first whitespace, so these two formats must stay in step.
+                // Each entry reads "N. name". GetSelectedProduct takes the product at the selected
+                // entry's index, so the entries must stay in the order of products.
                 itemList.Items.Add((products.IndexOf(m) + 1) + ". " + m.GetName());
             }
             //sets the selected item on startup and when an added product is deleted
@@ -97,7 +95,7 @@ namespace _dorriVex
                 Product m = GetSelectedProduct();
 
                 // ":n" gives group separators and two decimals, e.g. 1234.5 shows as "$1,234.50".
-                // BtnUpdateClicked removes "$" and "," before parsing.
+                // BtnUpdateClicked removes "$" and parses the separators of the current culture.
                 txtCost.Text = $"${m.GetCost():n}"; //':n' is for a string formatted how I want
                 txtPrice.Text = $"${m.GetPrice():n}";
                 // "n0" shows the count with separators and no decimals, e.g. "1,200".
@@ -145,13 +143,9 @@ namespace _dorriVex
         {
             if (itemList.SelectedItem != null)
             {
-                Regex regex = new(@"\s(.*)"); //regex is used to parse out the product name from the formatted string in itemList
-                // Matches from the first whitespace to the end, then drops that space. From "3.
-                // Blue Mug" this gives "Blue Mug".
-                string name = ((MatchCollection)regex.Matches(itemList.SelectedItem.ToString())).Cast<Match>().First().Value.Substring(1);
-                // Find returns the first product with that name, so two products with the same
-                // name always resolve to the first one.
-                return products.Find(x => x.GetName().Equals(name)); //returns null if there is no added product in the list
+                // The entries are in the order of products, so two products with the same name
+                // still resolve to the one that is selected.
+                return products.ElementAtOrDefault(itemList.SelectedIndex); //returns null if there is no added product in the list
             }
             else
             {
@@ -199,14 +193,17 @@ namespace _dorriVex
                 Product selected = GetSelectedProduct();
                 try
                 {
-                    selected.SetName(txtProductName.Text);
-                    // Setters run one by one, so a parse failure partway leaves the earlier fields
-                    // already changed.
-                    selected.SetCost(float.Parse(txtCost.Text.Replace(",", "").Replace("$", "")));
-                    selected.SetPrice(float.Parse(txtPrice.Text.Replace(",", "").Replace("$", "")));
-                    float x = float.Parse(txtSold.Text.Replace(",", "").Replace("$", ""));
+                    // Every value is parsed before the setters run, so a parse failure leaves the
+                    // product unchanged.
+                    float cost = float.Parse(txtCost.Text.Replace("$", ""));
+                    float price = float.Parse(txtPrice.Text.Replace("$", ""));
+                    float x = float.Parse(txtSold.Text.Replace("$", ""));
                     // Sold is parsed as a float and then rounded to an int, e.g. "2.6" becomes 3.
-                    selected.SetSold(Convert.ToInt32(x));
+                    int sold = Convert.ToInt32(x);
+                    selected.SetName(txtProductName.Text);
+                    selected.SetCost(cost);
+                    selected.SetPrice(price);
+                    selected.SetSold(sold);
                 }
                 catch
                 {

@@ -142,6 +142,16 @@ namespace _dorriVex.Tests
         }
 
         [Fact]
+        public void UpdateUnderACommaDecimalCultureKeepsTheValues()
+        {
+            Form1 form = Start(Data);
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Get<ListBox>(form, "itemList").SelectedIndex = 1; // shows "$1,00" and "$2,50"
+            Get<Button>(form, "btnUpdate").PerformClick();
+            Assert.Equal("$73,00", Get<TextBox>(form, "txtTotalRev").Text);
+        }
+
+        [Fact]
         public void UpdateThatDoesNotParseShowsAMessage()
         {
             Form1 form = Start(Data);
@@ -161,6 +171,18 @@ namespace _dorriVex.Tests
             Assert.Equal("", Get<TextBox>(form, "txtProductName").Text);
             Assert.Equal("$48.00", Get<TextBox>(form, "txtTotalRev").Text);
             Assert.Equal(new[] { "Lamp", "3", "4", "12", "Pen", "0.5", "1.5", "0" }, File.ReadAllLines("data.txt"));
+        }
+
+        [Fact]
+        public void DeleteTakesTheSelectedOfTwoProductsWithOneName()
+        {
+            Form1 form = Start(Data);
+            Get<ListBox>(form, "itemList").SelectedIndex = 2;
+            Get<TextBox>(form, "txtProductName").Text = "Lamp";
+            Get<Button>(form, "btnUpdate").PerformClick();
+            Get<ListBox>(form, "itemList").SelectedIndex = 2;
+            Get<Button>(form, "btnDelete").PerformClick();
+            Assert.Equal(new[] { "Lamp", "3", "4", "12", "Blue Mug", "1", "2.5", "10" }, File.ReadAllLines("data.txt"));
         }
 
         [Fact]
