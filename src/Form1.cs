@@ -122,7 +122,7 @@ namespace _dorriVex
             float avgPrice = 0;
             foreach (Product m in products)
             {
-                totalRev += (float)m.CalculateRevenue();
+                totalRev += m.CalculateRevenue();
                 avgPrice += m.GetPrice();
             }
             // On an empty list this is 0 / 0, which gives NaN for a float rather than an
@@ -197,9 +197,8 @@ namespace _dorriVex
                     // product unchanged.
                     float cost = float.Parse(txtCost.Text.Replace("$", ""));
                     float price = float.Parse(txtPrice.Text.Replace("$", ""));
-                    float x = float.Parse(txtSold.Text.Replace("$", ""));
                     // Sold is parsed as a float and then rounded to an int, e.g. "2.6" becomes 3.
-                    int sold = Convert.ToInt32(x);
+                    int sold = Convert.ToInt32(float.Parse(txtSold.Text.Replace("$", "")));
                     selected.SetName(txtProductName.Text);
                     selected.SetCost(cost);
                     selected.SetPrice(price);
