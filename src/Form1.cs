@@ -29,11 +29,11 @@ namespace _dorriVex
             // is stable, so ties keep their earlier order.
             products = products.OrderBy(x => -x.GetSold()).ToList(); //sorts the list by number sold
             //add newly ordered items back into itemList
-            foreach (Product m in products)
+            foreach (Product product in products)
             {
                 // Each entry reads "N. name". GetSelectedProduct takes the product at the selected
                 // entry's index, so the entries must stay in the order of products.
-                itemList.Items.Add((products.IndexOf(m) + 1) + ". " + m.GetName());
+                itemList.Items.Add((products.IndexOf(product) + 1) + ". " + product.GetName());
             }
             //sets the selected item on startup and when an added product is deleted
             if (products.Count > 0)
@@ -92,17 +92,17 @@ namespace _dorriVex
         {
             if (!wasDeleted)
             {
-                Product m = GetSelectedProduct();
+                Product product = GetSelectedProduct();
 
                 // ":n" gives group separators and two decimals, e.g. 1234.5 shows as "$1,234.50".
                 // BtnUpdateClicked removes "$" and parses the separators of the current culture.
-                txtCost.Text = $"${m.GetCost():n}"; //':n' is for a string formatted how I want
-                txtPrice.Text = $"${m.GetPrice():n}";
+                txtCost.Text = $"${product.GetCost():n}"; //':n' is for a string formatted how I want
+                txtPrice.Text = $"${product.GetPrice():n}";
                 // "n0" shows the count with separators and no decimals, e.g. "1,200".
-                txtSold.Text = $"{m.GetSold():n0}";
-                txtRevenue.Text = $"${m.CalculateRevenue():n}";
-                txtProfit.Text = $"${m.CalculateProfit():n}";
-                txtProductName.Text = m.GetName();
+                txtSold.Text = $"{product.GetSold():n0}";
+                txtRevenue.Text = $"${product.CalculateRevenue():n}";
+                txtProfit.Text = $"${product.CalculateProfit():n}";
+                txtProductName.Text = product.GetName();
             }
             else
             {
@@ -120,10 +120,10 @@ namespace _dorriVex
         {
             float totalRev = 0;
             float avgPrice = 0;
-            foreach (Product m in products)
+            foreach (Product product in products)
             {
-                totalRev += m.CalculateRevenue();
-                avgPrice += m.GetPrice();
+                totalRev += product.CalculateRevenue();
+                avgPrice += product.GetPrice();
             }
             // On an empty list this is 0 / 0, which gives NaN for a float rather than an
             // exception. The next check replaces it with 0.
@@ -156,17 +156,17 @@ namespace _dorriVex
         {
             string replacmentData = "";
             //if index of i is less than the total count - 1 ( the last item) then add a new line after else set to nothing
-            foreach (Product m in products)
+            foreach (Product product in products)
             {
                 // Only the last product gets no trailing newline, so the file has exactly four
                 // lines per product.
-                if (products.IndexOf(m) >= products.Count - 1) 
+                if (products.IndexOf(product) >= products.Count - 1) 
                 {
-                    replacmentData += m.GetName() + "\n" + m.GetCost() + "\n" + m.GetPrice() + "\n" + m.GetSold();
+                    replacmentData += product.GetName() + "\n" + product.GetCost() + "\n" + product.GetPrice() + "\n" + product.GetSold();
                 }
                 else
                 {
-                    replacmentData += m.GetName() + "\n" + m.GetCost() + "\n" + m.GetPrice() + "\n" + m.GetSold() + "\n";
+                    replacmentData += product.GetName() + "\n" + product.GetCost() + "\n" + product.GetPrice() + "\n" + product.GetSold() + "\n";
                 }
             }
             // Overwrites the whole file with the current list each time.
