@@ -52,7 +52,7 @@ namespace _dorriVex
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
 
             //reads in data from data.txt and puts it into my products list
@@ -206,7 +206,7 @@ namespace _dorriVex
                 }
                 catch
                 {
-                    System.Windows.Forms.MessageBox.Show("Update failed. Did you format improperly?");
+                    MessageBox.Show("Update failed. Did you format improperly?");
                 }
                 // The list is rebuilt and sorted before the fields refresh, because the selection
                 // moves back to item 0.
